@@ -1,0 +1,694 @@
+using GeneXus.Application;
+using GeneXus.Procedure;
+using GeneXus.Data;
+using GeneXus.Data.ADO;
+using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
+using GeneXus.Resources;
+using GeneXus.Storage;
+using GeneXus.Utils;
+using System;
+using System.Threading;
+
+namespace GeneXus.Programs {
+	public class prc_completardatos_actividad : GXProcedure {
+		public prc_completardatos_actividad() {
+			context = new GxContext();
+			DataStoreUtil.LoadDataStores( context);
+			dsAFPrivado = context.GetDataStore("AFPrivado");
+			dsDefault = context.GetDataStore("Default");
+			IsMain = true;
+			context.SetDefaultTheme("TemaAdminLTE");
+		}
+
+		public prc_completardatos_actividad( IGxContext context) {
+			this.context = context;
+			IsMain = false;
+			dsAFPrivado = context.GetDataStore("AFPrivado");
+			dsDefault = context.GetDataStore("Default");
+		}
+
+		public void release() {
+		}
+
+		public void execute( long aP0_TABL_ID ,
+							 long aP1_TARE_ID ,
+							 long aP2_TARE_ACT_ID )
+		{
+			this.AV10TABL_ID = aP0_TABL_ID;
+			this.AV11TARE_ID = aP1_TARE_ID;
+			this.AV9TARE_ACT_ID = aP2_TARE_ACT_ID;
+			initialize();
+			executePrivate();
+		}
+
+		public void executeSubmit( long aP0_TABL_ID ,
+								   long aP1_TARE_ID ,
+								   long aP2_TARE_ACT_ID )
+		{
+			prc_completardatos_actividad objprc_completardatos_actividad;
+			objprc_completardatos_actividad = new prc_completardatos_actividad();
+			objprc_completardatos_actividad.AV10TABL_ID = aP0_TABL_ID;
+			objprc_completardatos_actividad.AV11TARE_ID = aP1_TARE_ID;
+			objprc_completardatos_actividad.AV9TARE_ACT_ID = aP2_TARE_ACT_ID;
+			objprc_completardatos_actividad.context.SetSubmitInitialConfig(context);
+			objprc_completardatos_actividad.initialize();
+			// Runs on a thread-pool thread with a new instance and its own context; the caller
+			// gets no result or completion signal, and exceptions are only logged to the event log
+			// before being rethrown on that thread.
+			System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objprc_completardatos_actividad);
+		}
+
+		private void executePrivateCatch( object stateInfo) {
+			try {
+				((prc_completardatos_actividad)stateInfo).executePrivate();
+			}
+			catch (Exception e) {
+				// The exception is written to the event log before rethrowing because nothing on
+				// the pool thread catches it.
+				GeneXus.Utils.GXUtil.SaveToEventLog("Design", e);
+				throw e;
+			}
+		}
+
+		private void executePrivate()
+		{
+			/* Using cursor P00132 */
+			pr_default.execute(0, new Object[] {AV10TABL_ID, AV11TARE_ID, AV9TARE_ACT_ID});
+			AV10TABL_ID = P00132_AV10TABL_ID[0];
+			AV11TARE_ID = P00132_AV11TARE_ID[0];
+			AV9TARE_ACT_ID = P00132_AV9TARE_ACT_ID[0];
+			AV10TABL_ID = P00132_AV10TABL_ID[0];
+			AV11TARE_ID = P00132_AV11TARE_ID[0];
+			AV9TARE_ACT_ID = P00132_AV9TARE_ACT_ID[0];
+			pr_default.close(0);
+
+			// Commits the Default store under this procedure's name before cleanup closes
+			// connections; cleanup closes them only when this instance created its own context.
+			context.CommitDataStores("prc_completardatos_actividad", pr_default);
+			cleanup();
+		}
+
+		public override void cleanup()
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			exitApplication();
+		}
+
+
+		protected void CloseOpenCursors()
+		{
+		}
+
+		public override void initialize()
+		{
+			P00132_AV10TABL_ID = new long[1];
+			P00132_AV11TARE_ID = new long[1];
+			P00132_AV9TARE_ACT_ID = new long[1];
+			this.pr_afprivado = new DataStoreProvider(context, new prc_completardatos_actividad__afprivado(),
+				new Object[][] {
+				}
+			);
+			this.pr_default = new DataStoreProvider(context, new prc_completardatos_actividad__default(),
+				new Object[][] {
+					new Object[] {
+					P00132_AV10TABL_ID, P00132_AV11TARE_ID, P00132_AV9TARE_ACT_ID
+					}
+				}
+			);
+			context.Gx_err = 0;
+		}
+
+		private long AV10TABL_ID ;
+		private long AV11TARE_ID ;
+		private long AV9TARE_ACT_ID ;
+		private IGxDataStore dsAFPrivado ;
+		private IGxDataStore dsDefault ;
+		private IDataStoreProvider pr_default ;
+		private long[] P00132_AV10TABL_ID ;
+		private long[] P00132_AV11TARE_ID ;
+		private long[] P00132_AV9TARE_ACT_ID ;
+		private IDataStoreProvider pr_afprivado ;
+	}
+
+	/// <summary>
+	/// Helper for the AFPrivado store; it defines no cursors, so no statement of this procedure
+	/// runs against that store.
+	/// </summary>
+	public class prc_completardatos_actividad__afprivado : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			// The definitions are kept in a static field shared by all instances and built only on
+			// the first call.
+			if ( def == null )
+			{
+			   def = new CursorDef[] {
+			 };
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+		}
+
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+		}
+
+		public String getDataStoreName( )
+		{
+			return "AFPRIVADO";
+		}
+	}
+
+	/// <summary>
+	/// Resolves a table, task or activity id from an activity's event id, chosen by the kind text
+	/// passed in; the table id may instead come from the session.
+	/// </summary>
+	public class prc_act_retornar_datos_actividad : GXProcedure {
+		public prc_act_retornar_datos_actividad() {
+			context = new GxContext();
+			DataStoreUtil.LoadDataStores( context);
+			dsAFPrivado = context.GetDataStore("AFPrivado");
+			dsDefault = context.GetDataStore("Default");
+			IsMain = true;
+			context.SetDefaultTheme("TemaAdminLTE");
+		}
+
+		public prc_act_retornar_datos_actividad( IGxContext context) {
+			this.context = context;
+			IsMain = false;
+			dsAFPrivado = context.GetDataStore("AFPrivado");
+			dsDefault = context.GetDataStore("Default");
+		}
+
+		public void release() {
+		}
+
+		public void execute( string aP0_TARE_ACT_EVENTID ,
+							 string aP1_Tipo ,
+							 out long aP2_Id )
+		{
+			this.AV8TARE_ACT_EVENTID = aP0_TARE_ACT_EVENTID;
+			this.AV9Tipo = aP1_Tipo;
+			this.AV10Id = 0 ;
+			initialize();
+			executePrivate();
+			aP2_Id=this.AV10Id;
+		}
+
+		public long executeUdp( string aP0_TARE_ACT_EVENTID ,
+								string aP1_Tipo )
+		{
+			// The out value goes to a private field that is otherwise unused; callers of this
+			// overload use the return value.
+			execute(aP0_TARE_ACT_EVENTID, aP1_Tipo, out aP2_Id);
+			return AV10Id ;
+		}
+
+		public void executeSubmit( string aP0_TARE_ACT_EVENTID ,
+								   string aP1_Tipo ,
+								   out long aP2_Id )
+		{
+			prc_act_retornar_datos_actividad objprc_act_retornar_datos_actividad;
+			objprc_act_retornar_datos_actividad = new prc_act_retornar_datos_actividad();
+			objprc_act_retornar_datos_actividad.AV8TARE_ACT_EVENTID = aP0_TARE_ACT_EVENTID;
+			objprc_act_retornar_datos_actividad.AV9Tipo = aP1_Tipo;
+			objprc_act_retornar_datos_actividad.AV10Id = 0 ;
+			objprc_act_retornar_datos_actividad.context.SetSubmitInitialConfig(context);
+			objprc_act_retornar_datos_actividad.initialize();
+			System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objprc_act_retornar_datos_actividad);
+			// The work item runs on the pool thread against a separate instance, so the value
+			// copied out here is this instance's field, not the id the queued lookup will find.
+			aP2_Id=this.AV10Id;
+		}
+
+		private void executePrivateCatch( object stateInfo) {
+			try {
+				((prc_act_retornar_datos_actividad)stateInfo).executePrivate();
+			}
+			catch (Exception e) {
+				GeneXus.Utils.GXUtil.SaveToEventLog("Design", e);
+				throw e;
+			}
+		}
+
+		private void executePrivate()
+		{
+			// The "TABL_ID" kind is answered from the session before any lookup, so the event id
+			// is ignored for it and the branch inside the cursor loop that also checks "TABL_ID"
+			// is never reached.
+			if ( StringUtil.StrCmp(AV9Tipo, "TABL_ID") == 0 )
+			{
+				// A missing or non-numeric session value is converted by NumberUtil.Val, and the
+				// cast to long truncates any fractional part, so for example "12.7" becomes 12.
+				AV11TABL_ID = (long)(NumberUtil.Val( AV14WEBSESSION.Get("SES_TABL_ID"), "."));
+				AV10Id = AV11TABL_ID;
+				cleanup();
+				if (true) return;
+			}
+			// A blank or whitespace-only event id skips the query entirely and the result stays 0,
+			// the same value returned when no row matches or the kind is not one of the three
+			// recognised names.
+			if ( !String.IsNullOrEmpty(StringUtil.RTrim( AV8TARE_ACT_EVENTID)) )
+			{
+				/* Using cursor P00142 */
+				pr_default.execute(0, new Object[] {AV8TARE_ACT_EVENTID});
+				// At most one row is consumed: every path through the loop body ends in break, so
+				// with several matching rows only the first one fetched decides the result, and no
+				// readNext is ever issued.
+				while ( (pr_default.getStatus(0) != 101) )
+				{
+					A584TARE_ACT_EVENTID = P00142_A584TARE_ACT_EVENTID[0];
+					n584TARE_ACT_EVENTID = P00142_n584TARE_ACT_EVENTID[0];
+					A71TABL_ID = P00142_A71TABL_ID[0];
+					A122TARE_ID = P00142_A122TARE_ID[0];
+					A130TARE_ACT_ID = P00142_A130TARE_ACT_ID[0];
+					if ( StringUtil.StrCmp(AV9Tipo, "TABL_ID") == 0 )
+					{
+						AV10Id = A71TABL_ID;
+						if (true) break;
+					}
+					if ( StringUtil.StrCmp(AV9Tipo, "TARE_ID") == 0 )
+					{
+						AV10Id = A122TARE_ID;
+						if (true) break;
+					}
+					if ( StringUtil.StrCmp(AV9Tipo, "TARE_ACT_ID") == 0 )
+					{
+						AV10Id = A130TARE_ACT_ID;
+						if (true) break;
+					}
+					// Reached when the kind matches none of the three names; the row is still read
+					// but the result is left at 0.
+					if (true) break;
+				}
+				pr_default.close(0);
+			}
+			cleanup();
+		}
+
+		public override void cleanup()
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			exitApplication();
+		}
+
+
+		protected void CloseOpenCursors()
+		{
+		}
+
+		public override void initialize()
+		{
+			AV14WEBSESSION = context.GetSession();
+			scmdbuf = "";
+			P00142_A584TARE_ACT_EVENTID = new string[] {""} ;
+			P00142_n584TARE_ACT_EVENTID = new bool[] {false} ;
+			P00142_A71TABL_ID = new long[1] ;
+			P00142_A122TARE_ID = new long[1] ;
+			P00142_A130TARE_ACT_ID = new long[1] ;
+			A584TARE_ACT_EVENTID = "";
+			this.pr_default = new DataStoreProvider(context, new prc_act_retornar_datos_actividad__default(),
+				new Object[][] {
+					new Object[] {
+					P00142_A584TARE_ACT_EVENTID, P00142_n584TARE_ACT_EVENTID, P00142_A71TABL_ID, P00142_A122TARE_ID, P00142_A130TARE_ACT_ID
+					}
+				}
+			);
+			context.Gx_err = 0;
+		}
+
+		private long AV10Id ;
+		private long AV11TABL_ID ;
+		private long A71TABL_ID ;
+		private long A122TARE_ID ;
+		private long A130TARE_ACT_ID ;
+		private string scmdbuf ;
+		private bool n584TARE_ACT_EVENTID ;
+		private string AV8TARE_ACT_EVENTID ;
+		private string AV9Tipo ;
+		private string A584TARE_ACT_EVENTID ;
+		private GeneXus.Http.IGxSession AV14WEBSESSION ;
+		private IGxDataStore dsAFPrivado ;
+		private IGxDataStore dsDefault ;
+		private IDataStoreProvider pr_default ;
+		private string[] P00142_A584TARE_ACT_EVENTID ;
+		private bool[] P00142_n584TARE_ACT_EVENTID ;
+		private long[] P00142_A71TABL_ID ;
+		private long[] P00142_A122TARE_ID ;
+		private long[] P00142_A130TARE_ACT_ID ;
+		private long aP2_Id ;
+	}
+
+	/// <summary>
+	/// Builds the list of tasks in a table on which the signed-in user may register or edit
+	/// activities, according to the requested mode.
+	/// </summary>
+	public class prc_act_cargar_tareas_permitidos : GXProcedure {
+		public prc_act_cargar_tareas_permitidos() {
+			context = new GxContext();
+			DataStoreUtil.LoadDataStores( context);
+			dsAFPrivado = context.GetDataStore("AFPrivado");
+			dsDefault = context.GetDataStore("Default");
+			IsMain = true;
+			context.SetDefaultTheme("TemaAdminLTE");
+		}
+
+		public prc_act_cargar_tareas_permitidos( IGxContext context) {
+			this.context = context;
+			IsMain = false;
+			dsAFPrivado = context.GetDataStore("AFPrivado");
+			dsDefault = context.GetDataStore("Default");
+		}
+
+		public void release() {
+		}
+
+		public void execute( long aP0_TABL_ID ,
+							 string aP1_modo ,
+							 out GXBaseCollection<Sdtsdt_act_tarea> aP2_sdt_tarea )
+		{
+			this.AV8TABL_ID = aP0_TABL_ID;
+			this.AV9modo = aP1_modo;
+			this.AV10sdt_tarea = new GXBaseCollection<Sdtsdt_act_tarea>( context, "sdt_act_tarea", "Intranetu8") ;
+			initialize();
+			executePrivate();
+			aP2_sdt_tarea=this.AV10sdt_tarea;
+		}
+
+		public GXBaseCollection<Sdtsdt_act_tarea> executeUdp( long aP0_TABL_ID ,
+															  string aP1_modo )
+		{
+			execute(aP0_TABL_ID, aP1_modo, out aP2_sdt_tarea);
+			return AV10sdt_tarea ;
+		}
+
+		public void executeSubmit( long aP0_TABL_ID ,
+								   string aP1_modo ,
+								   out GXBaseCollection<Sdtsdt_act_tarea> aP2_sdt_tarea )
+		{
+			prc_act_cargar_tareas_permitidos objprc_act_cargar_tareas_permitidos;
+			objprc_act_cargar_tareas_permitidos = new prc_act_cargar_tareas_permitidos();
+			objprc_act_cargar_tareas_permitidos.AV8TABL_ID = aP0_TABL_ID;
+			objprc_act_cargar_tareas_permitidos.AV9modo = aP1_modo;
+			objprc_act_cargar_tareas_permitidos.AV10sdt_tarea = new GXBaseCollection<Sdtsdt_act_tarea>( context, "sdt_act_tarea", "Intranetu8") ;
+			objprc_act_cargar_tareas_permitidos.context.SetSubmitInitialConfig(context);
+			objprc_act_cargar_tareas_permitidos.initialize();
+			System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objprc_act_cargar_tareas_permitidos);
+			// As with the other submit paths, the collection returned here belongs to this
+			// instance, not to the queued instance that fills its own collection on the pool
+			// thread.
+			aP2_sdt_tarea=this.AV10sdt_tarea;
+		}
+
+		private void executePrivateCatch( object stateInfo) {
+			try {
+				((prc_act_cargar_tareas_permitidos)stateInfo).executePrivate();
+			}
+			catch (Exception e) {
+				GeneXus.Utils.GXUtil.SaveToEventLog("Design", e);
+				throw e;
+			}
+		}
+
+		private void executePrivate()
+		{
+			// An empty or whitespace-only mode is treated as insert; any other text is passed
+			// through unchanged into both cursor filters, so the value affects which rows the
+			// dynamic queries select.
+			if ( String.IsNullOrEmpty(StringUtil.RTrim( AV9modo)) )
+			{
+				Gx_mode = "INS";
+			}
+			else
+			{
+				Gx_mode = AV9modo;
+			}
+			// The signed-in user's code is read once from the session and used as a parameter of
+			// both queries; if the session has no user, both run with whatever Get returns for the
+			// missing key.
+			AV12USUARIO_REG = AV13WEBSESSION.Get("SES_CODIGO_USUARIO");
+			// Both queries append to the same collection, so a task returned by both S111 and S121
+			// appears twice in the result; nothing here removes duplicates.
+			S111 ();
+			// Nothing in this class sets returnInSub, so as shown S121 always runs after S111.
+			if ( returnInSub )
+			{
+				cleanup();
+				if (true) return;
+			}
+			S121 ();
+			cleanup();
+		}
+
+		/// <summary>
+		/// Loads tasks of the given table selected through a dynamic filter built from the mode,
+		/// the task state type, the task's registering user and the task state; each row becomes
+		/// one item with table id, task id and description.
+		/// </summary>
+		protected void S111( )
+		{
+			/* Using cursor P002Y2 */
+			pr_default.dynParam(0, new Object[]{ new Object[]{
+													Gx_mode ,
+													A601TARE_EST_TIPO ,
+													A124TARE_USUARIO_REG ,
+													AV12USUARIO_REG ,
+													AV8TABL_ID ,
+													A71TABL_ID ,
+													A127TARE_EST_REG } ,
+													new int[] {
+													7, 2, 10, 7, 10, 7, 4, 4, 7, 10
+													}
+			});
+			pr_default.execute(0, new Object[] {AV8TABL_ID, AV12USUARIO_REG});
+			// Status 101 signals the end of the result set; readNext at the bottom of the loop
+			// advances to the next row, so removing it would loop forever on the first row.
+			while ( (pr_default.getStatus(0) != 101) )
+			{
+				A123TARE_ESTADO = P002Y2_A123TARE_ESTADO[0];
+				n123TARE_ESTADO = P002Y2_n123TARE_ESTADO[0];
+				A127TARE_EST_REG = P002Y2_A127TARE_EST_REG[0];
+				n127TARE_EST_REG = P002Y2_n127TARE_EST_REG[0];
+				A601TARE_EST_TIPO = P002Y2_A601TARE_EST_TIPO[0];
+				n601TARE_EST_TIPO = P002Y2_n601TARE_EST_TIPO[0];
+				A124TARE_USUARIO_REG = P002Y2_A124TARE_USUARIO_REG[0];
+				n124TARE_USUARIO_REG = P002Y2_n124TARE_USUARIO_REG[0];
+				A71TABL_ID = P002Y2_A71TABL_ID[0];
+				A122TARE_ID = P002Y2_A122TARE_ID[0];
+				A598TARE_DESCRIPCION = P002Y2_A598TARE_DESCRIPCION[0];
+				n598TARE_DESCRIPCION = P002Y2_n598TARE_DESCRIPCION[0];
+				A601TARE_EST_TIPO = P002Y2_A601TARE_EST_TIPO[0];
+				n601TARE_EST_TIPO = P002Y2_n601TARE_EST_TIPO[0];
+				AV11sdt_tarea_item = new Sdtsdt_act_tarea(context);
+				AV11sdt_tarea_item.gxTpr_Tabl_id = A71TABL_ID;
+				AV11sdt_tarea_item.gxTpr_Tare_id = A122TARE_ID;
+				AV11sdt_tarea_item.gxTpr_Tare_descripcion = A598TARE_DESCRIPCION;
+				// The item is created afresh for each row because the collection keeps the object
+				// reference, and reusing one instance would make every entry show the last row.
+				AV10sdt_tarea.Add(AV11sdt_tarea_item, 0);
+				pr_default.readNext(0);
+			}
+			pr_default.close(0);
+		}
+
+		/// <summary>
+		/// Second pass with a dynamic filter that also involves the task's responsible user; the
+		/// user code is passed twice, matching two placeholders in the query, so parameter order
+		/// here must follow the cursor definition.
+		/// </summary>
+		protected void S121( )
+		{
+			/* Using cursor P002Y3 */
+			pr_default.dynParam(1, new Object[]{ new Object[]{
+													Gx_mode ,
+													A601TARE_EST_TIPO ,
+													A124TARE_USUARIO_REG ,
+													AV12USUARIO_REG ,
+													A127TARE_EST_REG ,
+													AV8TABL_ID ,
+													A71TABL_ID ,
+													A129TARE_RESP_USUARIO } ,
+													new int[] {
+													7, 2, 10, 7, 10, 7, 7, 10, 4, 4, 7
+													}
+			});
+			pr_default.execute(1, new Object[] {AV8TABL_ID, AV12USUARIO_REG, AV12USUARIO_REG});
+			while ( (pr_default.getStatus(1) != 101) )
+			{
+				A123TARE_ESTADO = P002Y3_A123TARE_ESTADO[0];
+				n123TARE_ESTADO = P002Y3_n123TARE_ESTADO[0];
+				A129TARE_RESP_USUARIO = P002Y3_A129TARE_RESP_USUARIO[0];
+				A601TARE_EST_TIPO = P002Y3_A601TARE_EST_TIPO[0];
+				n601TARE_EST_TIPO = P002Y3_n601TARE_EST_TIPO[0];
+				A127TARE_EST_REG = P002Y3_A127TARE_EST_REG[0];
+				n127TARE_EST_REG = P002Y3_n127TARE_EST_REG[0];
+				A124TARE_USUARIO_REG = P002Y3_A124TARE_USUARIO_REG[0];
+				n124TARE_USUARIO_REG = P002Y3_n124TARE_USUARIO_REG[0];
+				A71TABL_ID = P002Y3_A71TABL_ID[0];
+				A122TARE_ID = P002Y3_A122TARE_ID[0];
+				A598TARE_DESCRIPCION = P002Y3_A598TARE_DESCRIPCION[0];
+				n598TARE_DESCRIPCION = P002Y3_n598TARE_DESCRIPCION[0];
+				A123TARE_ESTADO = P002Y3_A123TARE_ESTADO[0];
+				n123TARE_ESTADO = P002Y3_n123TARE_ESTADO[0];
+				A127TARE_EST_REG = P002Y3_A127TARE_EST_REG[0];
+				n127TARE_EST_REG = P002Y3_n127TARE_EST_REG[0];
+				A124TARE_USUARIO_REG = P002Y3_A124TARE_USUARIO_REG[0];
+				n124TARE_USUARIO_REG = P002Y3_n124TARE_USUARIO_REG[0];
+				A598TARE_DESCRIPCION = P002Y3_A598TARE_DESCRIPCION[0];
+				n598TARE_DESCRIPCION = P002Y3_n598TARE_DESCRIPCION[0];
+				A601TARE_EST_TIPO = P002Y3_A601TARE_EST_TIPO[0];
+				n601TARE_EST_TIPO = P002Y3_n601TARE_EST_TIPO[0];
+				AV11sdt_tarea_item = new Sdtsdt_act_tarea(context);
+				AV11sdt_tarea_item.gxTpr_Tabl_id = A71TABL_ID;
+				AV11sdt_tarea_item.gxTpr_Tare_id = A122TARE_ID;
+				AV11sdt_tarea_item.gxTpr_Tare_descripcion = A598TARE_DESCRIPCION;
+				AV10sdt_tarea.Add(AV11sdt_tarea_item, 0);
+				pr_default.readNext(1);
+			}
+			pr_default.close(1);
+		}
+
+		public override void cleanup()
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			exitApplication();
+		}
+
+
+		protected void CloseOpenCursors()
+		{
+		}
+
+		public override void initialize()
+		{
+			Gx_mode = "";
+			AV12USUARIO_REG = "";
+			AV13WEBSESSION = context.GetSession();
+			scmdbuf = "";
+			A124TARE_USUARIO_REG = "";
+			A127TARE_EST_REG = "";
+			P002Y2_A123TARE_ESTADO = new long[1] ;
+			P002Y2_n123TARE_ESTADO = new bool[] {false} ;
+			P002Y2_A127TARE_EST_REG = new string[] {""} ;
+			P002Y2_n127TARE_EST_REG = new bool[] {false} ;
+			P002Y2_A601TARE_EST_TIPO = new short[1] ;
+			P002Y2_n601TARE_EST_TIPO = new bool[] {false} ;
+			P002Y2_A124TARE_USUARIO_REG = new string[] {""} ;
+			P002Y2_n124TARE_USUARIO_REG = new bool[] {false} ;
+			P002Y2_A71TABL_ID = new long[1] ;
+			P002Y2_A122TARE_ID = new long[1] ;
+			P002Y2_A598TARE_DESCRIPCION = new string[] {""} ;
+			P002Y2_n598TARE_DESCRIPCION = new bool[] {false} ;
+			A598TARE_DESCRIPCION = "";
+			AV11sdt_tarea_item = new Sdtsdt_act_tarea(context);
+			A129TARE_RESP_USUARIO = "";
+			P002Y3_A123TARE_ESTADO = new long[1] ;
+			P002Y3_n123TARE_ESTADO = new bool[] {false} ;
+			P002Y3_A129TARE_RESP_USUARIO = new string[] {""} ;
+			P002Y3_A601TARE_EST_TIPO = new short[1] ;
+			P002Y3_n601TARE_EST_TIPO = new bool[] {false} ;
+			P002Y3_A127TARE_EST_REG = new string[] {""} ;
+			P002Y3_n127TARE_EST_REG = new bool[] {false} ;
+			P002Y3_A124TARE_USUARIO_REG = new string[] {""} ;
+			P002Y3_n124TARE_USUARIO_REG = new bool[] {false} ;
+			P002Y3_A71TABL_ID = new long[1] ;
+			P002Y3_A122TARE_ID = new long[1] ;
+			P002Y3_A598TARE_DESCRIPCION = new string[] {""} ;
+			P002Y3_n598TARE_DESCRIPCION = new bool[] {false} ;
+			this.pr_default = new DataStoreProvider(context, new prc_act_cargar_tareas_permitidos__default(),
+				new Object[][] {
+					new Object[] {
+					P002Y2_A123TARE_ESTADO, P002Y2_n123TARE_ESTADO, P002Y2_A127TARE_EST_REG, P002Y2_n127TARE_EST_REG, P002Y2_A601TARE_EST_TIPO, P002Y2_n601TARE_EST_TIPO, P002Y2_A124TARE_USUARIO_REG, P002Y2_n124TARE_USUARIO_REG, P002Y2_A71TABL_ID, P002Y2_A122TARE_ID,
+					P002Y2_A598TARE_DESCRIPCION, P002Y2_n598TARE_DESCRIPCION
+					}
+					,
+					new Object[] {
+					P002Y3_A123TARE_ESTADO, P002Y3_n123TARE_ESTADO, P002Y3_A129TARE_RESP_USUARIO, P002Y3_A601TARE_EST_TIPO, P002Y3_n601TARE_EST_TIPO, P002Y3_A127TARE_EST_REG, P002Y3_n127TARE_EST_REG, P002Y3_A124TARE_USUARIO_REG, P002Y3_n124TARE_USUARIO_REG, P002Y3_A71TABL_ID, P002Y3_A122TARE_ID,
+					P002Y3_A598TARE_DESCRIPCION, P002Y3_n598TARE_DESCRIPCION
+					}
+				}
+			);
+			context.Gx_err = 0;
+		}
+
+		private short A601TARE_EST_TIPO ;
+		private long AV8TABL_ID ;
+		private long A71TABL_ID ;
+		private long A123TARE_ESTADO ;
+		private long A122TARE_ID ;
+		private string Gx_mode ;
+		private string scmdbuf ;
+		private bool returnInSub ;
+		private bool n123TARE_ESTADO ;
+		private bool n127TARE_EST_REG ;
+		private bool n601TARE_EST_TIPO ;
+		private bool n124TARE_USUARIO_REG ;
+		private bool n598TARE_DESCRIPCION ;
+		private string AV9modo ;
+		private string AV12USUARIO_REG ;
+		private string A124TARE_USUARIO_REG ;
+		private string A127TARE_EST_REG ;
+		private string A598TARE_DESCRIPCION ;
+		private string A129TARE_RESP_USUARIO ;
+		private GeneXus.Http.IGxSession AV13WEBSESSION ;
+		private IGxDataStore dsAFPrivado ;
+		private IGxDataStore dsDefault ;
+		private IDataStoreProvider pr_default ;
+		private long[] P002Y2_A123TARE_ESTADO ;
+		private bool[] P002Y2_n123TARE_ESTADO ;
+		private string[] P002Y2_A127TARE_EST_REG ;
+		private bool[] P002Y2_n127TARE_EST_REG ;
+		private short[] P002Y2_A601TARE_EST_TIPO ;
+		private bool[] P002Y2_n601TARE_EST_TIPO ;
+		private string[] P002Y2_A124TARE_USUARIO_REG ;
+		private bool[] P002Y2_n124TARE_USUARIO_REG ;
+		private long[] P002Y2_A71TABL_ID ;
+		private long[] P002Y2_A122TARE_ID ;
+		private string[] P002Y2_A598TARE_DESCRIPCION ;
+		private bool[] P002Y2_n598TARE_DESCRIPCION ;
+		private long[] P002Y3_A123TARE_ESTADO ;
+		private bool[] P002Y3_n123TARE_ESTADO ;
+		private string[] P002Y3_A129TARE_RESP_USUARIO ;
+		private short[] P002Y3_A601TARE_EST_TIPO ;
+		private bool[] P002Y3_n601TARE_EST_TIPO ;
+		private string[] P002Y3_A127TARE_EST_REG ;
+		private bool[] P002Y3_n127TARE_EST_REG ;
+		private string[] P002Y3_A124TARE_USUARIO_REG ;
+		private bool[] P002Y3_n124TARE_USUARIO_REG ;
+		private long[] P002Y3_A71TABL_ID ;
+		private long[] P002Y3_A122TARE_ID ;
+		private string[] P002Y3_A598TARE_DESCRIPCION ;
+		private bool[] P002Y3_n598TARE_DESCRIPCION ;
+		private GXBaseCollection<Sdtsdt_act_tarea> aP2_sdt_tarea ;
+		private GXBaseCollection<Sdtsdt_act_tarea> AV10sdt_tarea ;
+		private Sdtsdt_act_tarea AV11sdt_tarea_item ;
+	}
+
+}
