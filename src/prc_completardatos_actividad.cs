@@ -178,6 +178,58 @@ namespace GeneXus.Programs {
 		}
 	}
 
+	public class prc_completardatos_actividad__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				new ForEachCursor(def[0])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			// P00132 sets the whole minutes from start to end and those minutes as hours with two
+			// decimals (90 minutes give 1.50), and gives back the key of the activity it changed.
+			if ( def == null )
+			{
+				def = new CursorDef[] {
+					new CursorDef("P00132", "UPDATE TAREA_ACTIVIDAD SET TARE_ACT_MINTOT = (strftime('%s', TARE_ACT_HRA_FIN) - strftime('%s', TARE_ACT_HRA_INI)) / 60, TARE_ACT_HORTOT = ROUND(((strftime('%s', TARE_ACT_HRA_FIN) - strftime('%s', TARE_ACT_HRA_INI)) / 60) / 60.0, 2) WHERE TABL_ID = ? and TARE_ID = ? and TARE_ACT_ID = ? RETURNING TABL_ID, TARE_ID, TARE_ACT_ID")
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((long[]) buf[1])[0] = rslt.getLong(2) ;
+					((long[]) buf[2])[0] = rslt.getLong(3) ;
+					return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					stmt.SetParameter(1, (long)parms[0]);
+					stmt.SetParameter(2, (long)parms[1]);
+					stmt.SetParameter(3, (long)parms[2]);
+					return;
+			}
+		}
+	}
+
 	/// <summary>
 	/// Resolves a table, task or activity id from an activity's event id, chosen by the kind text
 	/// passed in; the table id may instead come from the session.
@@ -360,6 +412,56 @@ namespace GeneXus.Programs {
 		private long[] P00142_A122TARE_ID ;
 		private long[] P00142_A130TARE_ACT_ID ;
 		private long aP2_Id ;
+	}
+
+	public class prc_act_retornar_datos_actividad__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				new ForEachCursor(def[0])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[] {
+					new CursorDef("P00142", "SELECT TARE_ACT_EVENTID, TABL_ID, TARE_ID, TARE_ACT_ID FROM TAREA_ACTIVIDAD WHERE TARE_ACT_EVENTID = ? ORDER BY TARE_ACT_EVENTID")
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((string[]) buf[0])[0] = rslt.getString(1, 40) ;
+					((bool[]) buf[1])[0] = rslt.wasNull(1);
+					((long[]) buf[2])[0] = rslt.getLong(2) ;
+					((long[]) buf[3])[0] = rslt.getLong(3) ;
+					((long[]) buf[4])[0] = rslt.getLong(4) ;
+					return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					stmt.SetParameter(1, (string)parms[0]);
+					return;
+			}
+		}
 	}
 
 	/// <summary>
@@ -689,6 +791,182 @@ namespace GeneXus.Programs {
 		private GXBaseCollection<Sdtsdt_act_tarea> aP2_sdt_tarea ;
 		private GXBaseCollection<Sdtsdt_act_tarea> AV10sdt_tarea ;
 		private Sdtsdt_act_tarea AV11sdt_tarea_item ;
+	}
+
+	public class prc_act_cargar_tareas_permitidos__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		/// <summary>
+		/// Tasks of the board, active, registered by the user; in insert mode not closed (state
+		/// type 3).
+		/// </summary>
+		protected Object[] conditional_P002Y2( IGxContext context ,
+											   string Gx_mode ,
+											   short A601TARE_EST_TIPO ,
+											   string A124TARE_USUARIO_REG ,
+											   string AV12USUARIO_REG ,
+											   long AV8TABL_ID ,
+											   long A71TABL_ID ,
+											   string A127TARE_EST_REG )
+		{
+			string scmdbuf;
+			short[] GXv_int1 = new short[2];
+			Object[] GXv_Object2 = new Object[2];
+			scmdbuf = "SELECT T1.TARE_ESTADO, T1.TARE_EST_REG, T2.TARE_EST_TIPO, T1.TARE_USUARIO_REG, T1.TABL_ID, T1.TARE_ID, T1.TARE_DESCRIPCION FROM (TAREA T1 LEFT JOIN TAREA_ESTADO T2 ON T2.TARE_ESTADO = T1.TARE_ESTADO) WHERE (T1.TABL_ID = ?) and (T1.TARE_EST_REG = 'A') and (T1.TARE_USUARIO_REG = ?)";
+			if ( StringUtil.StrCmp(Gx_mode, "INS") == 0 )
+			{
+				scmdbuf += " and (COALESCE(T2.TARE_EST_TIPO, 0) <> 3)";
+			}
+			scmdbuf += " ORDER BY T1.TABL_ID";
+			GXv_Object2[0] = scmdbuf;
+			GXv_Object2[1] = GXv_int1;
+			return GXv_Object2 ;
+		}
+
+		/// <summary>
+		/// Tasks of the board, active, of which the user is a responsible and that someone else
+		/// registered; in insert mode not closed.
+		/// </summary>
+		protected Object[] conditional_P002Y3( IGxContext context ,
+											   string Gx_mode ,
+											   short A601TARE_EST_TIPO ,
+											   string A124TARE_USUARIO_REG ,
+											   string AV12USUARIO_REG ,
+											   string A127TARE_EST_REG ,
+											   long AV8TABL_ID ,
+											   long A71TABL_ID ,
+											   string A129TARE_RESP_USUARIO )
+		{
+			string scmdbuf;
+			short[] GXv_int3 = new short[3];
+			Object[] GXv_Object4 = new Object[2];
+			scmdbuf = "SELECT T2.TARE_ESTADO, T1.TARE_RESP_USUARIO, T3.TARE_EST_TIPO, T2.TARE_EST_REG, T2.TARE_USUARIO_REG, T1.TABL_ID, T1.TARE_ID, T2.TARE_DESCRIPCION FROM ((TAREA_RESPONSABLE T1 INNER JOIN TAREA T2 ON T2.TABL_ID = T1.TABL_ID AND T2.TARE_ID = T1.TARE_ID) LEFT JOIN TAREA_ESTADO T3 ON T3.TARE_ESTADO = T2.TARE_ESTADO) WHERE (T1.TABL_ID = ?) and (T1.TARE_RESP_USUARIO = ?) and (T2.TARE_USUARIO_REG <> ?) and (T2.TARE_EST_REG = 'A')";
+			if ( StringUtil.StrCmp(Gx_mode, "INS") == 0 )
+			{
+				scmdbuf += " and (COALESCE(T3.TARE_EST_TIPO, 0) <> 3)";
+			}
+			scmdbuf += " ORDER BY T1.TABL_ID";
+			GXv_Object4[0] = scmdbuf;
+			GXv_Object4[1] = GXv_int3;
+			return GXv_Object4 ;
+		}
+
+		public override Object[] getDynamicStatement( int cursor ,
+													  IGxContext context ,
+													  Object[] dynConstraints )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					return conditional_P002Y2(context, (string)dynConstraints[0] , (short)dynConstraints[1] , (string)dynConstraints[2] , (string)dynConstraints[3] , (long)dynConstraints[4] , (long)dynConstraints[5] , (string)dynConstraints[6] );
+				case 1 :
+					return conditional_P002Y3(context, (string)dynConstraints[0] , (short)dynConstraints[1] , (string)dynConstraints[2] , (string)dynConstraints[3] , (string)dynConstraints[4] , (long)dynConstraints[5] , (long)dynConstraints[6] , (string)dynConstraints[7] );
+			}
+			return base.getDynamicStatement(cursor, context, dynConstraints);
+		}
+
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				new ForEachCursor(def[0])
+				,new ForEachCursor(def[1])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[] {
+					new CursorDef("P002Y2", "scmdbuf")
+					,new CursorDef("P002Y3", "scmdbuf")
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((bool[]) buf[1])[0] = rslt.wasNull(1);
+					((string[]) buf[2])[0] = rslt.getString(2, 1) ;
+					((bool[]) buf[3])[0] = rslt.wasNull(2);
+					((short[]) buf[4])[0] = rslt.getShort(3) ;
+					((bool[]) buf[5])[0] = rslt.wasNull(3);
+					((string[]) buf[6])[0] = rslt.getString(4, 10) ;
+					((bool[]) buf[7])[0] = rslt.wasNull(4);
+					((long[]) buf[8])[0] = rslt.getLong(5) ;
+					((long[]) buf[9])[0] = rslt.getLong(6) ;
+					((string[]) buf[10])[0] = rslt.getString(7, 200) ;
+					((bool[]) buf[11])[0] = rslt.wasNull(7);
+					return;
+				case 1 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((bool[]) buf[1])[0] = rslt.wasNull(1);
+					((string[]) buf[2])[0] = rslt.getString(2, 10) ;
+					((short[]) buf[3])[0] = rslt.getShort(3) ;
+					((bool[]) buf[4])[0] = rslt.wasNull(3);
+					((string[]) buf[5])[0] = rslt.getString(4, 1) ;
+					((bool[]) buf[6])[0] = rslt.wasNull(4);
+					((string[]) buf[7])[0] = rslt.getString(5, 10) ;
+					((bool[]) buf[8])[0] = rslt.wasNull(5);
+					((long[]) buf[9])[0] = rslt.getLong(6) ;
+					((long[]) buf[10])[0] = rslt.getLong(7) ;
+					((string[]) buf[11])[0] = rslt.getString(8, 200) ;
+					((bool[]) buf[12])[0] = rslt.wasNull(8);
+					return;
+			}
+		}
+
+		/// <summary>
+		/// The first values are the dynamic statement's flags, one per parameter that it may leave
+		/// out (0: the parameter is used); the cursor's own parameters follow them.
+		/// </summary>
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			short sIdx ;
+			switch ( cursor )
+			{
+				case 0 :
+					sIdx = 0;
+					if ( (short)parms[0] == 0 )
+					{
+						sIdx = (short)(sIdx+1);
+						stmt.SetParameter(sIdx, (long)parms[2]);
+					}
+					if ( (short)parms[1] == 0 )
+					{
+						sIdx = (short)(sIdx+1);
+						stmt.SetParameter(sIdx, (string)parms[3]);
+					}
+					return;
+				case 1 :
+					sIdx = 0;
+					if ( (short)parms[0] == 0 )
+					{
+						sIdx = (short)(sIdx+1);
+						stmt.SetParameter(sIdx, (long)parms[3]);
+					}
+					if ( (short)parms[1] == 0 )
+					{
+						sIdx = (short)(sIdx+1);
+						stmt.SetParameter(sIdx, (string)parms[4]);
+					}
+					if ( (short)parms[2] == 0 )
+					{
+						sIdx = (short)(sIdx+1);
+						stmt.SetParameter(sIdx, (string)parms[5]);
+					}
+					return;
+			}
+		}
 	}
 
 }

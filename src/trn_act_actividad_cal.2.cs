@@ -11,10 +11,20 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Web.Security;
 using GeneXus.Programs;
-using GeneXus.Programs.prcmyactividad;
 namespace GeneXus.Programs {
    public partial class trn_act_actividad_cal : GXDataArea
    {
+      /// <summary>
+      /// The data area's start event: the form state of the request, then the state of the
+      /// buttons and controls for its mode.
+      /// </summary>
+      protected void standaloneStartup( )
+      {
+         standaloneStartupServer( ) ;
+         disable_std_buttons( ) ;
+         enableDisable( ) ;
+      }
+
       /// <summary>
       /// Builds the form state for one request. A POST rebuilds it from the posted fields and
       /// checks the signed hidden values, while a GET reads its keys from the URL or loads the
@@ -453,6 +463,25 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
+      /// Display and delete show the attributes without letting them be edited.
+      /// </summary>
+      protected void DisableAttributes0O26( )
+      {
+         edtTABL_ID_Enabled = 0;
+         AssignProp("", false, edtTABL_ID_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtTABL_ID_Enabled), 5, 0), true);
+         edtTARE_ACT_ID_Enabled = 0;
+         AssignProp("", false, edtTARE_ACT_ID_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtTARE_ACT_ID_Enabled), 5, 0), true);
+         dynTARE_ID.Enabled = 0;
+         AssignProp("", false, dynTARE_ID_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(dynTARE_ID.Enabled), 5, 0), true);
+         edtTARE_ACT_DESCRIPCION_Enabled = 0;
+         AssignProp("", false, edtTARE_ACT_DESCRIPCION_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtTARE_ACT_DESCRIPCION_Enabled), 5, 0), true);
+         edtTARE_ACT_HRA_INI_Enabled = 0;
+         AssignProp("", false, edtTARE_ACT_HRA_INI_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtTARE_ACT_HRA_INI_Enabled), 5, 0), true);
+         edtTARE_ACT_HRA_FIN_Enabled = 0;
+         AssignProp("", false, edtTARE_ACT_HRA_FIN_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtTARE_ACT_HRA_FIN_Enabled), 5, 0), true);
+      }
+
+      /// <summary>
       /// Once a confirmation has passed without errors, the message depends on the mode: delete
       /// asks to confirm the deletion, any other mode says confirmation is needed.
       /// </summary>
@@ -496,6 +525,19 @@ namespace GeneXus.Programs {
             IsConfirmed = 1;
             AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
          }
+      }
+
+      protected void BeforeValidate0O26( )
+      {
+         /* Before Validate Rules */
+      }
+
+      /// <summary>
+      /// A delete takes the mode's values; no other table refers to an activity.
+      /// </summary>
+      protected void OnDeleteControls0O26( )
+      {
+         standaloneModal( ) ;
       }
 
       protected void ResetCaption0O0( )

@@ -536,6 +536,156 @@ namespace GeneXus.Programs {
 		}
 
 		/// <summary>
+		/// The Enter event: inserts, updates or deletes the activity by the mode. A record to change
+		/// must still exist under the keys it was shown with.
+		/// </summary>
+		protected void btn_enter( )
+		{
+			nKeyPressed = 1;
+			GetKey0O26( ) ;
+			if ( IsIns( ) )
+			{
+				/* Insert record */
+				GX_FocusControl = dynTARE_ID_Internalname;
+				AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
+				Insert0O26( ) ;
+			}
+			else if ( RcdFound26 == 0 )
+			{
+				GX_msglist.addItem(context.GetMessage( "GXM_recdeleted", ""), 1, "TABL_ID");
+				AnyError = 1;
+				GX_FocusControl = edtTABL_ID_Internalname;
+				AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
+			}
+			else if ( ( A71TABL_ID != Z71TABL_ID ) || ( A122TARE_ID != Z122TARE_ID ) || ( A130TARE_ACT_ID != Z130TARE_ACT_ID ) )
+			{
+				GX_msglist.addItem(context.GetMessage( "GXM_getbeforeupd", ""), "CandidateKeyNotFound", 1, "TABL_ID");
+				AnyError = 1;
+				GX_FocusControl = edtTABL_ID_Internalname;
+				AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
+			}
+			else if ( IsDlt( ) )
+			{
+				delete( ) ;
+			}
+			else
+			{
+				/* Update record */
+				Update0O26( ) ;
+			}
+			AfterTrn( ) ;
+		}
+
+		protected void Insert0O26( )
+		{
+			BeforeValidate0O26( ) ;
+			if ( AnyError == 0 )
+			{
+				CheckExtendedTable0O26( ) ;
+			}
+			if ( AnyError == 0 )
+			{
+				BeforeInsert0O26( ) ;
+				/* Using cursor T000O12 */
+				pr_default.execute(10, new Object[] {A130TARE_ACT_ID, n586TARE_ACT_FECHA_REG, A586TARE_ACT_FECHA_REG, n133TARE_ACT_EST_REG, A133TARE_ACT_EST_REG, n584TARE_ACT_EVENTID, A584TARE_ACT_EVENTID, n582TARE_ACT_DESCRIPCION, A582TARE_ACT_DESCRIPCION, n132TARE_ACT_HRA_INI, A132TARE_ACT_HRA_INI, n134TARE_ACT_HRA_FIN, A134TARE_ACT_HRA_FIN, n583TARE_ACT_ESTADO_PLAY, A583TARE_ACT_ESTADO_PLAY, n581TARE_ACT_ADJUNTO, A581TARE_ACT_ADJUNTO, n588TARE_ACT_MINTOT, A588TARE_ACT_MINTOT, n587TARE_ACT_HORTOT, A587TARE_ACT_HORTOT, A71TABL_ID, A122TARE_ID, n131TARE_ACT_USUARIO, A131TARE_ACT_USUARIO});
+				pr_default.close(10);
+				if ( (pr_default.getStatus(10) == 1) )
+				{
+					GX_msglist.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");
+					AnyError = 1;
+				}
+				EndLevel0O26( ) ;
+			}
+			CloseExtendedTableCursors0O26( ) ;
+		}
+
+		protected void Update0O26( )
+		{
+			BeforeValidate0O26( ) ;
+			if ( AnyError == 0 )
+			{
+				CheckExtendedTable0O26( ) ;
+			}
+			if ( AnyError == 0 )
+			{
+				CheckOptimisticConcurrency0O26( ) ;
+			}
+			if ( AnyError == 0 )
+			{
+				/* Using cursor T000O13 */
+				pr_default.execute(11, new Object[] {n586TARE_ACT_FECHA_REG, A586TARE_ACT_FECHA_REG, n133TARE_ACT_EST_REG, A133TARE_ACT_EST_REG, n584TARE_ACT_EVENTID, A584TARE_ACT_EVENTID, n582TARE_ACT_DESCRIPCION, A582TARE_ACT_DESCRIPCION, n132TARE_ACT_HRA_INI, A132TARE_ACT_HRA_INI, n134TARE_ACT_HRA_FIN, A134TARE_ACT_HRA_FIN, n583TARE_ACT_ESTADO_PLAY, A583TARE_ACT_ESTADO_PLAY, n581TARE_ACT_ADJUNTO, A581TARE_ACT_ADJUNTO, n588TARE_ACT_MINTOT, A588TARE_ACT_MINTOT, n587TARE_ACT_HORTOT, A587TARE_ACT_HORTOT, n131TARE_ACT_USUARIO, A131TARE_ACT_USUARIO, A71TABL_ID, A122TARE_ID, A130TARE_ACT_ID});
+				pr_default.close(11);
+				EndLevel0O26( ) ;
+			}
+			CloseExtendedTableCursors0O26( ) ;
+		}
+
+		protected void delete( )
+		{
+			BeforeValidate0O26( ) ;
+			if ( AnyError == 0 )
+			{
+				OnDeleteControls0O26( ) ;
+				CheckOptimisticConcurrency0O26( ) ;
+			}
+			if ( AnyError == 0 )
+			{
+				/* Using cursor T000O14 */
+				pr_default.execute(12, new Object[] {A71TABL_ID, A122TARE_ID, A130TARE_ACT_ID});
+				pr_default.close(12);
+				EndLevel0O26( ) ;
+			}
+		}
+
+		/// <summary>
+		/// The row is read again and compared with the Z values it had when the page was shown; a
+		/// row that changed or went away meanwhile is not written.
+		/// </summary>
+		protected void CheckOptimisticConcurrency0O26( )
+		{
+			/* Using cursor T000O2 */
+			pr_default.execute(0, new Object[] {A71TABL_ID, A122TARE_ID, A130TARE_ACT_ID});
+			Gx_longc = (bool)( (pr_default.getStatus(0) == 101) || ( Z586TARE_ACT_FECHA_REG != T000O2_A586TARE_ACT_FECHA_REG[0] ) || ( StringUtil.StrCmp(Z133TARE_ACT_EST_REG, T000O2_A133TARE_ACT_EST_REG[0]) != 0 ) || ( StringUtil.StrCmp(Z584TARE_ACT_EVENTID, T000O2_A584TARE_ACT_EVENTID[0]) != 0 ) || ( StringUtil.StrCmp(Z582TARE_ACT_DESCRIPCION, T000O2_A582TARE_ACT_DESCRIPCION[0]) != 0 ) || ( Z132TARE_ACT_HRA_INI != T000O2_A132TARE_ACT_HRA_INI[0] ) || ( Z134TARE_ACT_HRA_FIN != T000O2_A134TARE_ACT_HRA_FIN[0] ) || ( StringUtil.StrCmp(Z583TARE_ACT_ESTADO_PLAY, T000O2_A583TARE_ACT_ESTADO_PLAY[0]) != 0 ) || ( StringUtil.StrCmp(Z581TARE_ACT_ADJUNTO, T000O2_A581TARE_ACT_ADJUNTO[0]) != 0 ) || ( Z588TARE_ACT_MINTOT != T000O2_A588TARE_ACT_MINTOT[0] ) || ( Z587TARE_ACT_HORTOT != T000O2_A587TARE_ACT_HORTOT[0] ) || ( StringUtil.StrCmp(Z131TARE_ACT_USUARIO, T000O2_A131TARE_ACT_USUARIO[0]) != 0 ) );
+			pr_default.close(0);
+			if ( Gx_longc )
+			{
+				GX_msglist.addItem(context.GetMessage( "GXM_waschg", new   object[]  {"Actividad"}), "RecordWasChanged", 1, "");
+				AnyError = 1;
+			}
+		}
+
+		/// <summary>
+		/// A new activity takes the next id of its task and its event id ("90", board, task,
+		/// activity and the server's date-time), the rules that GX6ASATARE_ACT_ID0O26 and
+		/// GX12ASATARE_ACT_EVENTID0O26 compute for the client.
+		/// </summary>
+		protected void BeforeInsert0O26( )
+		{
+			/* Before Insert Rules */
+			GXt_int1 = A130TARE_ACT_ID;
+			new prc_act_actividad_id(context ).execute(  A71TABL_ID,  A122TARE_ID, out  GXt_int1) ;
+			A130TARE_ACT_ID = GXt_int1;
+			AssignAttri("", false, "A130TARE_ACT_ID", StringUtil.LTrimStr( (decimal)(A130TARE_ACT_ID), 10, 0));
+			GXt_char2 = A584TARE_ACT_EVENTID;
+			new prc_act_cadena_fechahora(context ).execute(  DateTimeUtil.ServerNow( context, pr_default),  "T", out  GXt_char2) ;
+			A584TARE_ACT_EVENTID = "90"+StringUtil.Trim( StringUtil.Str( (decimal)(A71TABL_ID), 10, 0))+StringUtil.Trim( StringUtil.Str( (decimal)(A122TARE_ID), 10, 0))+StringUtil.Trim( StringUtil.Str( (decimal)(A130TARE_ACT_ID), 10, 0))+GXt_char2;
+			n584TARE_ACT_EVENTID = false;
+			AssignAttri("", false, "A584TARE_ACT_EVENTID", A584TARE_ACT_EVENTID);
+		}
+
+		/// <summary>
+		/// Without errors the transaction is committed and has ended, so AfterTrn runs its event.
+		/// </summary>
+		protected void EndLevel0O26( )
+		{
+			if ( AnyError == 0 )
+			{
+				context.CommitDataStores("trn_act_actividad_cal",pr_default);
+				trnEnded = 1;
+			}
+		}
+
+		/// <summary>
 		/// Moves to the next key in (TABL_ID, TARE_ID, TARE_ACT_ID) order. RcdFound26 stays 0 at
 		/// the end of the data.
 		/// </summary>

@@ -108,6 +108,37 @@ namespace GeneXus.Programs
 			GxWebStd.gx_hidden_field( context, "TARE_ACT_HORTOT", StringUtil.LTrim( StringUtil.NToC( A587TARE_ACT_HORTOT, 14, 2, ".", "")));
 		}
 
+		/// <summary>
+		/// The head of the document, with the page's meta tags, title and styles, and the opening
+		/// of its body.
+		/// </summary>
+		public override void RenderHtmlHeaders( )
+		{
+			GxWebStd.gx_html_headers( context, Form.Meta) ;
+			context.WriteHtmlText( "<title>") ;
+			context.SendWebValue( Form.Caption) ;
+			context.WriteHtmlTextNl( "</title>") ;
+			define_styles( ) ;
+			context.WriteHtmlTextNl( Form.Headerrawhtml) ;
+			context.WriteHtmlTextNl( "</head>") ;
+			bodyStyle = "background-color:" + context.BuildHTMLColor( Form.Backcolor) + ";color:" + context.BuildHTMLColor( Form.Textcolor) + ";";
+			context.WriteHtmlText( "<body") ;
+			GxWebStd.ClassAttribute( context, "form-horizontal Form");
+			context.WriteHtmlTextNl( " style=\"" + bodyStyle + "\">") ;
+		}
+
+		/// <summary>
+		/// The form posts back to this page with its own parameters.
+		/// </summary>
+		public override void RenderHtmlOpenForm( )
+		{
+			FormProcess = " data-HasEnter=\"true\" data-Skiponenter=\"false\"";
+			sDynURL = GetSelfLink( ) ;
+			context.WriteHtmlText( "<form id=\"" + Form.Internalname + "\" name=\"" + Form.Internalname + "\" method=\"post\" action=\"") ;
+			context.SendWebValue( sDynURL) ;
+			context.WriteHtmlTextNl( "\"" + FormProcess + ">") ;
+		}
+
 		public override void RenderHtmlCloseForm( )
 		{
 			SendCloseFormHiddens( ) ;
@@ -316,6 +347,10 @@ namespace GeneXus.Programs
 			imgprompt_71_122_Internalname = "PROMPT_71_122";
 		}
 
+		protected void assign_properties_default( )
+		{
+		}
+
 		public override void initialize_properties( )
 		{
 			context.SetDefaultTheme("TemaAdminLTE");
@@ -395,6 +430,21 @@ namespace GeneXus.Programs
 				AddString( ",101") ;
 			}
 			AddString( "]") ;
+		}
+
+		/// <summary>
+		/// Background refresh of the task list. The parameter holds the values the list depends
+		/// on, board and mode, separated by "|"; the answer is the refreshed list.
+		/// </summary>
+		protected void dyncall( string GXDynCallParameters )
+		{
+			string[] GXDynCallParms = (GXDynCallParameters+"|").Split('|');
+			A71TABL_ID = (long)(NumberUtil.Val( GXDynCallParms[0], "."));
+			AV17Modo = GXDynCallParms[1];
+			gxdyncontrolsrefreshing = true;
+			GXATARE_ID_html0O26( A71TABL_ID, AV17Modo) ;
+			gxdyncontrolsrefreshing = false;
+			AddString( dynTARE_ID.ToJavascriptSource( )) ;
 		}
 
 		protected void GXATARE_ID_html0O26( long A71TABL_ID ,

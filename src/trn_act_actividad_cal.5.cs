@@ -164,6 +164,30 @@ namespace GeneXus.Programs {
          AssignProp("", false, dynTARE_ID_Internalname, "Values", dynTARE_ID.ToJavascriptSource(), true);
       }
 
+      /// <summary>
+      /// These validations take and give back what the mode's validation does: the board, the
+      /// mode and the task list, with TARE_ID made valid for them.
+      /// </summary>
+      public void Valid_Tare_act_id( )
+      {
+         Validv_Modo( ) ;
+      }
+
+      public void Valid_Tare_act_descripcion( )
+      {
+         Validv_Modo( ) ;
+      }
+
+      public void Valid_Tare_act_hra_ini( )
+      {
+         Validv_Modo( ) ;
+      }
+
+      public void Valid_Tare_act_hra_fin( )
+      {
+         Validv_Modo( ) ;
+      }
+
       public override bool SupportAjaxEvent( )
       {
          return true ;

@@ -69,6 +69,7 @@ namespace GeneXus.Programs
 			this.AV16TARE_ACT_EVENTID = aP1_TARE_ACT_EVENTID;
 			this.AV14FchDesde = aP2_FchDesde;
 			this.AV13FchHasta = aP3_FchHasta;
+			this.entryPointCalled = true;
 			executePrivate();
 		}
 
@@ -183,6 +184,36 @@ namespace GeneXus.Programs
 		}
 
 		/// <summary>
+		/// Draws the controls of the form: the hidden mode and key fields, the task list with its
+		/// prompt, the description, the two times, the buttons and the date-time script. Each one
+		/// follows its visible and enabled fields.
+		/// </summary>
+		protected void DrawControls( )
+		{
+			GxWebStd.gx_div_start( context, divTablemain_Internalname, "TableMain") ;
+			GxWebStd.gx_div_start( context, divTable1_Internalname, "Table") ;
+			ClassString = "Attribute";
+			GxWebStd.gx_single_line_edit( context, edtavModo_Internalname, StringUtil.RTrim( AV17Modo), "Modo", ClassString, edtavModo_Visible, edtavModo_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtTABL_ID_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A71TABL_ID), 10, 0, ".", "")), "Tablero", ClassString, edtTABL_ID_Visible, edtTABL_ID_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtTARE_ACT_ID_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A130TARE_ACT_ID), 10, 0, ".", "")), "Actividad", ClassString, edtTARE_ACT_ID_Visible, edtTARE_ACT_ID_Enabled) ;
+			dynTARE_ID.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A122TARE_ID), 10, 0));
+			GxWebStd.gx_combobox_ctrl1( context, dynTARE_ID, dynTARE_ID_Internalname, "Tarea", ClassString) ;
+			sImgUrl = "prompt.gif";
+			GxWebStd.gx_bitmap( context, imgprompt_71_122_Internalname, sImgUrl, imgprompt_71_122_Link, imgprompt_71_122_Visible) ;
+			GxWebStd.gx_single_line_edit( context, edtTARE_ACT_DESCRIPCION_Internalname, A582TARE_ACT_DESCRIPCION, "Descripción", ClassString, 1, edtTARE_ACT_DESCRIPCION_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtTARE_ACT_HRA_INI_Internalname, context.localUtil.TToC( A132TARE_ACT_HRA_INI, 10, 5, 0, 3, "/", ":", " "), "Hora de Inicio", ClassString, 1, edtTARE_ACT_HRA_INI_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtTARE_ACT_HRA_FIN_Internalname, context.localUtil.TToC( A134TARE_ACT_HRA_FIN, 10, 5, 0, 3, "/", ":", " "), "Hora Fin", ClassString, 1, edtTARE_ACT_HRA_FIN_Enabled) ;
+			GxWebStd.gx_div_end( context) ;
+			ClassString = "BtnDefault";
+			GxWebStd.gx_button_ctrl( context, bttBtn_cancel_Internalname, "Cancelar", "", ClassString, bttBtn_cancel_Visible, 1) ;
+			ClassString = "BtnEnter";
+			GxWebStd.gx_button_ctrl( context, bttBtn_enter_Internalname, "Confirmar", "EENTER.", ClassString, bttBtn_enter_Visible, bttBtn_enter_Enabled) ;
+			// The caption of the script label is HTML: the scripts of the two time inputs.
+			GxWebStd.gx_label_ctrl( context, lblTxt_script_Internalname, lblTxt_script_Caption, "TextBlock", 1, 1) ;
+			GxWebStd.gx_div_end( context) ;
+		}
+
+		/// <summary>
 		/// Reads the request parameters in strict positional order. The first parameter, once
 		/// decrypted, picks the handler. Each background lookup branch consumes exactly the
 		/// parameters its loader expects, checks the call, runs the loader and returns. Reordering
@@ -191,7 +222,6 @@ namespace GeneXus.Programs
 		protected void INITTRN( )
 		{
 			initialize_properties( ) ;
-			entryPointCalled = false;
 			gxfirstwebparm = GetNextPar( );
 			// Keeps the raw first parameter. A plain page request uses it as the mode, and the
 			// decrypted value is only meaningful for background calls.
