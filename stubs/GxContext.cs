@@ -290,12 +290,13 @@ namespace GeneXus.Application
 		}
 
 		/// <summary>
-		/// The page returned: it leaves the stack, and the page that called it, if any, is shown.
+		/// The page returned: its visits leave the stack, and the page that called it, if any, is
+		/// shown.
 		/// </summary>
 		internal void ReturnToCaller( )
 		{
 			List<string> urls = UrlStack( );
-			while ( ( urls.Count > 0 ) && ( urls[urls.Count - 1] == CurrentUrl( ) ) )
+			while ( ( urls.Count > 0 ) && urls[urls.Count - 1].StartsWith( HttpContext.Request.Path + "?") )
 			{
 				urls.RemoveAt( urls.Count - 1);
 			}

@@ -131,8 +131,8 @@ namespace Backend.Tests
 			http = new HttpClient( new CookieJar { InnerHandler = server.CreateHandler( ) }) { BaseAddress = new Uri( "http://localhost/") };
 		}
 
-		public (HttpStatusCode Status, string Body) Send( string url ,
-		                                               Dictionary<string, string> form )
+		public (HttpStatusCode Status, string Body, string Location) Send( string url ,
+		                                                                Dictionary<string, string> form )
 		{
 			HttpRequestMessage request = new HttpRequestMessage( ( form == null ) ? HttpMethod.Get : HttpMethod.Post, url);
 			if ( form != null )
@@ -141,7 +141,7 @@ namespace Backend.Tests
 			}
 			request.Headers.TryAddWithoutValidation( "AJAX_SECURITY_TOKEN", Token);
 			HttpResponseMessage response = http.Send( request);
-			return (response.StatusCode, response.Content.ReadAsStringAsync( ).Result);
+			return (response.StatusCode, response.Content.ReadAsStringAsync( ).Result, response.Headers.Location?.ToString( ));
 		}
 
 		public string Get( string url )
@@ -162,8 +162,8 @@ namespace Backend.Tests
 		/// <summary>
 		/// Posts the form of the page with the given changes and the Enter event.
 		/// </summary>
-		public (HttpStatusCode Status, string Body) Enter( string html ,
-		                                                params string[] changes )
+		public (HttpStatusCode Status, string Body, string Location) Enter( string html ,
+		                                                                 params string[] changes )
 		{
 			Dictionary<string, string> form = Fields( html);
 			for ( int i = 0; i < changes.Length; i += 2 )

@@ -36,11 +36,12 @@ namespace Backend.Tests
 		}
 
 		[Fact]
-		public void SavingANewActivityStoresItAndReturns( )
+		public void SavingANewActivityStoresItAndReturnsToTheCaller( )
 		{
+			browser.Get( "caller");
+			browser.Open( "INS,,2026-12-14T08:00:00,2026-12-14T08:30:00");
 			var answer = browser.Enter( browser.Open( "INS,," + Range), "TARE_ID", "2", "TARE_ACT_DESCRIPCION", "Revisión");
-			Assert.Equal( HttpStatusCode.OK, answer.Status);
-			Assert.DoesNotContain( "<form", answer.Body);
+			Assert.Equal( (HttpStatusCode.Redirect, "/caller?"), (answer.Status, answer.Location));
 			Assert.Matches( "^90321\\d{14}$", (string)Column( "TARE_ACT_EVENTID"));
 			Assert.Equal( ("A", "USR1", "2026-12-14 09:00:00", "2026-12-14 10:30:00", 90L, 1.5), ((string)Column( "TARE_ACT_EST_REG"), (string)Column( "TARE_ACT_USUARIO"), (string)Column( "TARE_ACT_HRA_INI"), (string)Column( "TARE_ACT_HRA_FIN"), (long)Column( "TARE_ACT_MINTOT"), (double)Column( "TARE_ACT_HORTOT")));
 			Assert.StartsWith( System.DateTime.Now.ToString( "yyyy-MM-dd"), (string)Column( "TARE_ACT_FECHA_REG"));
@@ -73,7 +74,8 @@ namespace Backend.Tests
 			Assert.Equal( "Previa", Browser.Fields( html)["TARE_ACT_DESCRIPCION"]);
 			Assert.Equal( "14/12/2026 10:30", Browser.Fields( html)["TARE_ACT_HRA_FIN"]);
 			Assert.Matches( "<select[^>]*disabled>", html);
-			browser.Enter( html, "TARE_ACT_DESCRIPCION", "Revisión 2", "TARE_ACT_HRA_FIN", "14/12/2026 11:00");
+			var answer = browser.Enter( html, "TARE_ACT_DESCRIPCION", "Revisión 2", "TARE_ACT_HRA_FIN", "14/12/2026 11:00");
+			Assert.Equal( (HttpStatusCode.OK, ""), (answer.Status, answer.Body));
 			Assert.Equal( ("Revisión 2", "2026-12-14 11:00:00", 120L), ((string)Column( "TARE_ACT_DESCRIPCION"), (string)Column( "TARE_ACT_HRA_FIN"), (long)Column( "TARE_ACT_MINTOT")));
 			Assert.Equal( "Se ha guardado los cambios de la  actividad <strong>Revisión 2 </strong> satisfactoriamente [[success]]", browser.Get( "session?key=ses_mensaje_trn"));
 		}
