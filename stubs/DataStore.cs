@@ -63,7 +63,7 @@ namespace GeneXus.Data.NTier
 			IConfiguration settings = new ConfigurationBuilder( ).SetBasePath( AppContext.BaseDirectory).AddJsonFile( "appsettings.json", true).AddEnvironmentVariables( ).Build( );
 			foreach ( IConfigurationSection store in settings.GetSection( "DataStores").GetChildren( ) )
 			{
-				context.AddDataStore( store.Key, new GxDataStore( store.Value));
+				((GxContext)context).AddDataStore( store.Key, new GxDataStore( store.Value));
 			}
 		}
 	}

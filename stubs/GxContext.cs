@@ -30,7 +30,6 @@ namespace GeneXus.Application
 		short Gx_err { get; set; }
 		string wjLoc { get; set; }
 		IGxDataStore GetDataStore( string name );
-		void AddDataStore( string name , IGxDataStore store );
 		void CommitDataStores( string name , IDataStoreProvider dataStore );
 		void CloseConnections( );
 		void SetSubmitInitialConfig( IGxContext caller );
@@ -126,7 +125,7 @@ namespace GeneXus.Application
 			return stores[name];
 		}
 
-		public void AddDataStore( string name ,
+		internal void AddDataStore( string name ,
 		                          IGxDataStore store )
 		{
 			stores[name] = store;
