@@ -2,7 +2,8 @@
 // Microsoft.Data.Sqlite. Their connection strings come from the section DataStores of
 // appsettings.json beside the program (an environment variable such as DataStores__Default
 // overrides one). Each store opens its connection when first used and keeps a transaction that
-// Commit ends and Close rolls back.
+// Commit ends and Close rolls back. The transaction takes the write lock as it begins (BEGIN
+// IMMEDIATE), so a request that reads and then writes waits for another one's save to end.
 using System;
 using Microsoft.Data.Sqlite;
 using Microsoft.Extensions.Configuration;
@@ -34,7 +35,7 @@ namespace GeneXus.Data.NTier
 				connection = new SqliteConnection( ConnectionString);
 				connection.Open( );
 			}
-			transaction = transaction ?? connection.BeginTransaction( true);
+			transaction = transaction ?? connection.BeginTransaction( false);
 			SqliteCommand command = connection.CreateCommand( );
 			command.Transaction = transaction;
 			command.CommandText = statement;

@@ -1,5 +1,9 @@
+using System;
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Backend.Tests
@@ -64,6 +68,15 @@ namespace Backend.Tests
 			var answer = browser.Enter( browser.Open( "INS,," + Range), "TARE_ID", task, "TARE_ACT_DESCRIPCION", description, "TARE_ACT_HRA_INI", start);
 			Assert.Contains( Browser.Messages( answer.Body), m => m.Contains( message));
 			Assert.Equal( 0L, app.Exec( "SELECT COUNT(*) FROM TAREA_ACTIVIDAD"));
+		}
+
+		[Fact]
+		public void NewActivitiesSavedAtTheSameTimeAreAllStored( )
+		{
+			var forms = Enumerable.Range( 0, 12).Select( i => { Browser user = app.SignedIn( ); return (User: user, Html: user.Open( "INS,," + Range)); }).ToArray( );
+			ThreadPool.SetMinThreads( 2 * forms.Length, 2 * forms.Length);
+			Parallel.ForEach( forms, new ParallelOptions { MaxDegreeOfParallelism = forms.Length }, form => form.User.Enter( form.Html, "TARE_ID", "2", "TARE_ACT_DESCRIPCION", "x"));
+			Assert.Equal( (12L, 12L), ((long)app.Exec( "SELECT COUNT(DISTINCT TARE_ACT_ID) FROM TAREA_ACTIVIDAD"), (long)app.Exec( "SELECT COUNT(*) FROM TAREA_ACTIVIDAD WHERE TARE_ACT_MINTOT = 90")));
 		}
 
 		[Fact]

@@ -24,6 +24,7 @@ namespace Backend.Tests
 		                    string mode )
 		{
 			new prc_act_cargar_tareas_permitidos( context).execute( board, mode, out GXBaseCollection<Sdtsdt_act_tarea> tasks);
+			context.CloseConnections( );
 			return Enumerable.Range( 1, tasks.Count).Select( i => tasks.Item( i).gxTpr_Tare_descripcion).ToArray( );
 		}
 
@@ -68,6 +69,7 @@ namespace Backend.Tests
 			new prc_act_cargar_tareas_permitidos( context).execute( 3, "INS", out GXBaseCollection<Sdtsdt_act_tarea> tasks);
 			new dtp_act_cargar_tareas_permitidas( context).execute( 3, "INS", out GXBaseCollection<Sdtsdt_act_tarea> copy);
 			GXBaseCollection<Sdtsdt_act_tarea> udp = new dtp_act_cargar_tareas_permitidas( context).executeUdp( 3, "INS");
+			context.CloseConnections( );
 			Assert.Equal( tasks.Count, copy.Count);
 			Assert.Equal( tasks.Count, udp.Count);
 			for ( int i = 1; i <= tasks.Count; i++ )
@@ -82,6 +84,7 @@ namespace Backend.Tests
 		             string kind )
 		{
 			new prc_act_retornar_datos_actividad( context).execute( eventId, kind, out long id);
+			context.CloseConnections( );
 			return id;
 		}
 
