@@ -396,6 +396,7 @@ namespace GeneXus.Programs {
                         else if ( StringUtil.StrCmp(sEvt, "ENTER") == 0 )
                         {
                            context.wbHandled = 1;
+                           dynload_actions( ) ;
                            // Enter does nothing in display mode, so a read-only view cannot save.
                            if ( ! IsDsp( ) )
                            {

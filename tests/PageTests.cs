@@ -67,6 +67,7 @@ namespace Backend.Tests
 		{
 			var answer = browser.Enter( browser.Open( "INS,," + Range), "TARE_ID", task, "TARE_ACT_DESCRIPCION", description, "TARE_ACT_HRA_INI", start);
 			Assert.Contains( Browser.Messages( answer.Body), m => m.Contains( message));
+			Assert.Equal( (4, true), (Regex.Matches( answer.Body, "<option ").Count, answer.Body.Contains( "<option value=\"" + task + "\" selected>")));
 			Assert.Equal( 0L, app.Exec( "SELECT COUNT(*) FROM TAREA_ACTIVIDAD"));
 		}
 
