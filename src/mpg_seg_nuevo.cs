@@ -1,4 +1,3 @@
-using System;
 using GeneXus.Application;
 using GeneXus.Http;
 using GeneXus.Utils;

@@ -3,7 +3,6 @@ using GeneXus.Application;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
-using GeneXus.Utils;
 namespace GeneXus.Programs
 {
 	/// <summary>

@@ -1,20 +1,9 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Cache;
-using GeneXus.Data;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.Storage;
 using GeneXus.Utils;
-using GeneXus.Web;
-using GeneXus.Web.Security;
-using GeneXus.XML;
-using GeneXus.Encryption;
-using GeneXus.Http.Client;
 using GeneXus.Procedure;
-using GeneXus.Metadata;
 using System.Threading;
-using GeneXus.Programs;
 namespace GeneXus.Programs
 {
 	/// <summary>

@@ -1,14 +1,9 @@
 using GeneXus.Application;
 using GeneXus.Procedure;
-using GeneXus.Data;
-using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
-using GeneXus.Resources;
-using GeneXus.Storage;
 using GeneXus.Utils;
 using System;
-using System.Threading;
 
 namespace GeneXus.Programs {
 	/// <summary>

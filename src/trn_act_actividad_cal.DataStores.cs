@@ -1,8 +1,6 @@
 using System;
 using GeneXus.Utils;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.Http;
 namespace GeneXus.Programs {
 	public partial class trn_act_actividad_cal : GeneXus.Http.GXDataArea {
 

@@ -1,25 +1,7 @@
 using System;
-
-
-
-using GeneXus.Application;
-
-using GeneXus.Controllers;
-
-using GeneXus.Db;
-
 using GeneXus.Encryption;
-
-using GeneXus.Procedure;
-
 using GeneXus.Utils;
-
-using GeneXus.Web.Security;
-
 using GeneXus.Http;
-
-using GeneXus.Http.Client;
-
 namespace GeneXus.Programs
 {
 	public partial class trn_act_actividad_cal : GXDataArea

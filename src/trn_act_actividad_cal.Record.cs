@@ -1,15 +1,6 @@
 using System;
-using GeneXus.Application;
-using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.WebControls;
-using GeneXus.XML;
-using System.Xml.Serialization;
 using GeneXus.Http;
-using GeneXus.Http.Server;
-using GeneXus.Encryption;
-using GeneXus.Http.Client;
-using System.Security;
 
 namespace GeneXus.Programs {
 	public partial class trn_act_actividad_cal : GXDataArea

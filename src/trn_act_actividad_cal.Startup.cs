@@ -1,16 +1,7 @@
 using System;
-using System.Drawing.Imaging;
-using System.Xml.Serialization;
-using GeneXus.Data;
-using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
 using GeneXus.Encryption;
 using GeneXus.Http;
-using GeneXus.Http.Client;
-using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Web.Security;
-using GeneXus.Programs;
 namespace GeneXus.Programs {
    public partial class trn_act_actividad_cal : GXDataArea
    {

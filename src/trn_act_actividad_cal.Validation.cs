@@ -1,15 +1,6 @@
 using System;
-using GeneXus;
-using GeneXus.Application;
-using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
-using GeneXus.Procedure;
-using GeneXus.Search;
 using GeneXus.Utils;
-using GeneXus.WebControls;
-using GeneXus.Web;
-using GeneXus.Web.Security;
 namespace GeneXus.Programs {
    public partial class trn_act_actividad_cal : GXDataArea
    {

@@ -3,13 +3,7 @@ using GeneXus.Utils;
 using GeneXus.Http;
 using GeneXus.WebControls;
 using System;
-using System.Xml.Serialization;
-using GeneXus.Http.Server;
-using GeneXus.Http.Client;
-using GeneXus.Data;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.WebComponents;
 using GeneXus.Metadata;
 using GeneXus.Encryption;
 namespace GeneXus.Programs
