@@ -72,9 +72,6 @@ namespace GeneXus.Programs {
 			AV10TABL_ID = P00132_AV10TABL_ID[0];
 			AV11TARE_ID = P00132_AV11TARE_ID[0];
 			AV9TARE_ACT_ID = P00132_AV9TARE_ACT_ID[0];
-			AV10TABL_ID = P00132_AV10TABL_ID[0];
-			AV11TARE_ID = P00132_AV11TARE_ID[0];
-			AV9TARE_ACT_ID = P00132_AV9TARE_ACT_ID[0];
 			pr_default.close(0);
 
 			// Commits the Default store under this procedure's name before cleanup closes
