@@ -101,7 +101,7 @@ namespace GeneXus.Programs {
 			if ( returnInSub )
 			{
 				cleanup();
-				if (true) return;
+				return;
 			}
 			S121 ();
 			cleanup();

@@ -90,7 +90,7 @@ namespace GeneXus.Programs {
 				AV11TABL_ID = (long)(NumberUtil.Val( AV14WEBSESSION.Get("SES_TABL_ID"), "."));
 				AV10Id = AV11TABL_ID;
 				cleanup();
-				if (true) return;
+				return;
 			}
 			// A blank or whitespace-only event id skips the query entirely and the result stays 0,
 			// the same value returned when no row matches or the kind is not one of the three
@@ -112,21 +112,21 @@ namespace GeneXus.Programs {
 					if ( StringUtil.StrCmp(AV9Tipo, "TABL_ID") == 0 )
 					{
 						AV10Id = A71TABL_ID;
-						if (true) break;
+						break;
 					}
 					if ( StringUtil.StrCmp(AV9Tipo, "TARE_ID") == 0 )
 					{
 						AV10Id = A122TARE_ID;
-						if (true) break;
+						break;
 					}
 					if ( StringUtil.StrCmp(AV9Tipo, "TARE_ACT_ID") == 0 )
 					{
 						AV10Id = A130TARE_ACT_ID;
-						if (true) break;
+						break;
 					}
 					// Reached when the kind matches none of the three names; the row is still read
 					// but the result is left at 0.
-					if (true) break;
+					break;
 				}
 				pr_default.close(0);
 			}
