@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using Microsoft.AspNetCore.Http;
 using GeneXus.Utils;
 using GeneXus.WebControls;
 
@@ -37,7 +38,7 @@ namespace GeneXus.Http
 			}
 			if ( handler == null )
 			{
-				context.HttpContext.Response.StatusCode = 404;
+				context.HttpContext.Response.StatusCode = StatusCodes.Status404NotFound;
 				return;
 			}
 			int outputs = metadata.IndexOf( ",oparms:");
@@ -57,7 +58,7 @@ namespace GeneXus.Http
 					string signed = ( field.FieldType == typeof( DateTime) ) ? context.localUtil.Format( context.localUtil.CToT( text), pic) : StringUtil.RTrim( context.localUtil.Format( text, pic));
 					if ( parm.Groups["hsh"].Success && ( GetSecureSignedToken( "", signed, context) != cgiGet( "gxhash_" + fld)) )
 					{
-						context.HttpContext.Response.StatusCode = 403;
+						context.HttpContext.Response.StatusCode = StatusCodes.Status403Forbidden;
 						return;
 					}
 					field.SetValue( this, ( field.FieldType == typeof( string) ) ? text : ( field.FieldType == typeof( DateTime) ) ? context.localUtil.CToT( text) : Convert.ChangeType( NumberUtil.Val( text, "."), field.FieldType));

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using Microsoft.AspNetCore.Http;
 using GeneXus.Application;
 using GeneXus.Encryption;
 using GeneXus.Utils;
@@ -149,7 +150,7 @@ namespace GeneXus.Http
 
 		protected string cgiGet( string name )
 		{
-			Microsoft.AspNetCore.Http.HttpRequest request = context.HttpContext?.Request;
+			HttpRequest request = context.HttpContext?.Request;
 			return ( request != null && request.HasFormContentType ) ? request.Form[name].ToString( ) : "";
 		}
 
@@ -187,7 +188,7 @@ namespace GeneXus.Http
 			if ( insideAjaxCall && ! CryptographicOperations.FixedTimeEquals( Encoding.UTF8.GetBytes( token), Encoding.UTF8.GetBytes( AjaxToken( ))) )
 			{
 				Context.ajaxRefused = true;
-				context.HttpContext.Response.StatusCode = 403;
+				context.HttpContext.Response.StatusCode = StatusCodes.Status403Forbidden;
 				return false;
 			}
 			return true;

@@ -190,7 +190,7 @@ namespace GeneXus.Application
 
 		public bool WillRedirect( )
 		{
-			return !String.IsNullOrEmpty( wjLoc) || commands.Count > 0 || ( HttpContext != null && HttpContext.Response.StatusCode == 302 );
+			return !String.IsNullOrEmpty( wjLoc) || commands.Count > 0 || ( HttpContext != null && HttpContext.Response.StatusCode == StatusCodes.Status302Found );
 		}
 
 		/// <summary>
