@@ -82,8 +82,8 @@ namespace GeneXus.Programs
 		}
 
 		/// <summary>
-		/// Runs once per request. createObjects and initialize run only the first time, because
-		/// initialized stays 0 until initialize sets it. The master page is built only for normal
+		/// Runs once per request, on the page object made for it: initialized is still 0, so
+		/// createObjects and initialize run first. The master page is built only for normal
 		/// page and event requests. Background lookup calls return early from INITTRN and skip it
 		/// entirely.
 		/// </summary>
