@@ -163,7 +163,7 @@ namespace GeneXus.Programs {
 		{
 		}
 
-		public String getDataStoreName( )
+		public override String getDataStoreName( )
 		{
 			return "AFPRIVADO";
 		}
